@@ -1,0 +1,19 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using BlogMVC.Web.Configuration;
+
+namespace BlogMVC.Web
+{
+    public partial class _Default : System.Web.UI.Page
+    {
+        public void Page_Load(object sender, EventArgs e)
+        {
+            Response.Redirect("~/" + BlogConfigurationFactory.GetConfiguration().RootDirectory);                        
+        }        
+    }
+}

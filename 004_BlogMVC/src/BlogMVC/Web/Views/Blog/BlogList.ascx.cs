@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Collections.Generic;
+using BlogMVC.Data;
+
+namespace BlogMVC.Web.Views.Blog
+{
+    /// <summary>
+    /// User control that renders a list of blogs.
+    /// </summary>
+    public partial class BlogList : ViewUserControl<IList<BlogMVC.Data.Blog>>
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

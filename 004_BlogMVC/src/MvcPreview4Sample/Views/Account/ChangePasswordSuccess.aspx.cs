@@ -1,0 +1,11 @@
+#region Using Directives
+using System.Web.Mvc;
+using System.Web.Security;
+#endregion
+
+namespace MvcPreview4Sample.Views.Account
+{
+    public partial class ChangePasswordSuccess : ViewPage 
+    {
+    }
+}
