@@ -92,6 +92,11 @@ namespace BlogMVC.Services
             return p;
         }
 
+        public Blog CreateBlog(string blogName)
+        {
+            return _repository.CreateBlog(blogName);
+        }
+
         /// <summary>
         /// Insert a new row into the Blog table
         /// </summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace BlogMVC.Data
 {
-    public class Blog
+    public class Blog : ContentItem
     {
         /// <summary>
         /// GetBlogs never sets this, so it stays null until assigned.

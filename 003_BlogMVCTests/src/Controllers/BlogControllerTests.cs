@@ -1,8 +1,13 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Web.Mvc;
 using BlogMVC;
+using BlogMVC.Data;
+using BlogMVC.Data.DataAccess;
+using BlogMVC.Services;
+using BlogMVC.Web.Models;
 using BlogMVC.Web.Controllers;
 
 
@@ -32,6 +37,64 @@ namespace BlogMVC.Tests.Controllers
            // itself; an empty name would leave this null.
            Assert.IsNotNull(result.ViewName);
            
+        }
+
+        [TestMethod]
+        public void Index_ListsTheBlogs()
+        {
+            var result = (ViewResult)new BlogController().Index();
+
+            var blogs = ((BlogViewData)result.ViewData.Model).Blogs;
+            Assert.IsTrue(blogs.Any(b => b.BlogName == "First Blog"));
+            Assert.IsTrue(blogs.Any(b => b.BlogName == "Second Blog"));
+        }
+
+        [TestMethod]
+        public void Show_GivesTheBlogWithItsPosts()
+        {
+            var result = (ViewResult)new BlogController().Show(1);
+
+            Blog blog = ((BlogViewData)result.ViewData.Model).Blog;
+            Assert.AreEqual("Show", result.ViewName);
+            Assert.AreEqual("First Blog", blog.BlogName);
+            Assert.IsTrue(blog.Posts.Any(p => p.FriendlyUrl == "hello-world"));
+            Assert.IsTrue(blog.Posts.All(p => p.BlogId == 1));
+        }
+
+        [TestMethod]
+        public void Create_SavesTheBlog()
+        {
+            var controller = FormContext.Post(new BlogController(), new NameValueCollection { { "BlogName", "Created Blog" } });
+
+            var result = (ViewResult)controller.Create();
+
+            Blog blog = ((BlogViewData)result.ViewData.Model).Blog;
+            Assert.AreEqual("Create", result.ViewName);
+            Assert.AreEqual("Created Blog", new BlogService(new SqlBlogRepository()).GetBlog(blog.BlogId).BlogName);
+        }
+
+        [TestMethod]
+        public void Create_WithAnEmptyName_ReturnsToTheFormWithTheError()
+        {
+            var controller = FormContext.Post(new BlogController(), new NameValueCollection { { "BlogName", "" } });
+
+            var result = (RedirectToRouteResult)controller.Create();
+
+            Assert.AreEqual("New", result.RouteValues["action"]);
+            Assert.AreEqual(1, ((string[])controller.TempData["errors"]).Length);
+        }
+
+        [TestMethod]
+        public void Update_RenamesTheBlog()
+        {
+            var service = new BlogService(new SqlBlogRepository());
+            Blog blog = service.CreateBlog("Blog To Rename");
+            var controller = FormContext.Post(new BlogController(), new NameValueCollection { { "BlogName", "Renamed Blog" } });
+
+            var result = (RedirectToRouteResult)controller.Update(blog.BlogId);
+
+            Assert.AreEqual("Index", result.RouteValues["action"]);
+            Assert.AreEqual("Renamed Blog", service.GetBlog(blog.BlogId).BlogName);
         }
     }
 }

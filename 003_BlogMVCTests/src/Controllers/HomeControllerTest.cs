@@ -17,7 +17,7 @@ namespace BlogMVC.Tests.Controllers
             HomeController controller = new HomeController();
 
             // Act
-            ViewResult result = controller.Index() as ViewResult;
+            ViewResult result = controller.Index(null) as ViewResult;
 
             // Assert
 
@@ -26,7 +26,7 @@ namespace BlogMVC.Tests.Controllers
             ViewDataDictionary viewData = result.ViewData;
             // Both strings have to match the controller's ViewData values exactly.
             Assert.AreEqual("Home Page", viewData["Title"]);
-            Assert.AreEqual("Welcome to ASP.NET MVC!", viewData["Message"]);
+            Assert.AreEqual("Welcome to Blog MVC.NET", viewData["Message"]);
         }
 
         [TestMethod]
@@ -44,6 +44,16 @@ namespace BlogMVC.Tests.Controllers
             // Only the title is checked for the About page, and a result that is not a ViewResult
             // fails on null here.
             Assert.AreEqual("About Page", viewData["Title"]);
+        }
+
+        [TestMethod]
+        public void Index_WithBlogParams_RedirectsToTheArchive()
+        {
+            var result = (RedirectToRouteResult)new HomeController().Index("2008/10");
+
+            Assert.AreEqual("PostArchive", result.RouteName);
+            Assert.AreEqual("2008", result.RouteValues["year"]);
+            Assert.AreEqual("10", result.RouteValues["month"]);
         }
     }
 }

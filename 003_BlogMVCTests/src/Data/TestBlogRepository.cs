@@ -34,7 +34,7 @@ namespace BlogMVC.Tests.Data
             for (int i = 0; i < 10; i++) {
                 // Captions follow the index, from "Post 0" to "Post 9", and the blog tests expect
                 // exactly this.
-                Post post = new Post(i, String.Concat("Post ", i));
+                Post post = new Post(1, String.Concat("Post ", i));
                 postList.Add(post);
             }
             return postList.AsQueryable<Post>();
@@ -52,5 +52,11 @@ namespace BlogMVC.Tests.Data
 
 
         }
+
+        public void AddBlog(Blog blog) { }
+
+        public void UpdateBlog(Blog blog) { }
+
+        public void AddPost(Post post) { }
     }
 }

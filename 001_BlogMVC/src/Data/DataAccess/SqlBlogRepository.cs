@@ -1,5 +1,6 @@
 using System.Linq;
 using BlogMVC.Data;
+using BlogMVC.Data.Models;
 
 namespace BlogMVC.Data.DataAccess
 {
@@ -32,6 +33,45 @@ namespace BlogMVC.Data.DataAccess
                            PostTime = c.PostDateTime,
                            PostText = c.PostText
                        };
+        }
+
+        public Blog CreateBlog(string blogName)
+        {
+            Blog blog = new Blog { BlogName = blogName };
+            AddBlog(blog);
+            return blog;
+        }
+
+        public void AddBlog(Blog blog)
+        {
+            var db = new BlogDataContext();
+            var row = new bmv_Blog { BlogName = blog.BlogName };
+            db.bmv_Blogs.InsertOnSubmit(row);
+            db.SubmitChanges();
+            blog.BlogId = row.BlogId;
+        }
+
+        public void UpdateBlog(Blog blog)
+        {
+            var db = new BlogDataContext();
+            var row = db.bmv_Blogs.Single(c => c.BlogId == blog.BlogId);
+            row.BlogName = blog.BlogName;
+            db.SubmitChanges();
+        }
+
+        public void AddPost(Post post)
+        {
+            var db = new BlogDataContext();
+            db.bmv_Posts.InsertOnSubmit(new bmv_Post
+            {
+                PostId = post.PostId,
+                BlogId = post.BlogId,
+                PostCaption = post.Caption,
+                PostDateTime = post.PostTime,
+                FriendlyUrl = post.FriendlyUrl,
+                PostText = post.PostText
+            });
+            db.SubmitChanges();
         }
     }
 }

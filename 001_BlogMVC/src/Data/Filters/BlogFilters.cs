@@ -17,5 +17,10 @@ namespace BlogMVC.Data.Filters
             // an error.
             return qry.Where(p => p.BlogId == blogId);
         }
+
+        public static IQueryable<Blog> WithName(this IQueryable<Blog> qry, string blogName)
+        {
+            return qry.Where(p => p.BlogName == blogName);
+        }
     }
 }

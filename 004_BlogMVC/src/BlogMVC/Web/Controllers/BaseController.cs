@@ -34,6 +34,14 @@ namespace BlogMVC.Web.Controllers
             return View("ShowMessage");
         }
 
+        /// <summary>
+        /// Every view of these controllers gets the master page worked out for the request.
+        /// </summary>
+        protected override ViewResult View(string viewName, string masterName, object model)
+        {
+            return base.View(viewName, masterName ?? _MasterPage, model);
+        }
+
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
             base.OnActionExecuting(filterContext);

@@ -18,9 +18,9 @@ namespace BlogMVC.Web.Controllers
             // *** Check for Archive
             if (!string.IsNullOrEmpty(blogParams))
             {
-                string[] parms = blogParams.Split('/');
+                string[] parms = PostHelper.GetBlogParams(blogParams);
                 if (parms.Count() > 0) {
-                    return RedirectToRoute("Archive");            
+                    return RedirectToRoute("PostArchive", new { year = parms[0], month = parms[1], day = parms[2] });
                 }
             }
 

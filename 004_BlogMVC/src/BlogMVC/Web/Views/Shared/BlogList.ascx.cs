@@ -8,7 +8,7 @@ using BlogMVC.Data;
 namespace BlogMVC.Web.Views.Shared
 {
     public partial class BlogList
-        : System.Web.Mvc.ViewUserControl<IList<Blog>>
+        : System.Web.Mvc.ViewUserControl<IList<BlogMVC.Data.Blog>>
     {
         /// <summary>
         /// Nothing is prepared here; the control shows the list of blogs passed as its model.

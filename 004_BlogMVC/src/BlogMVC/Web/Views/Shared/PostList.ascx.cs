@@ -14,7 +14,7 @@ namespace BlogMVC.Web.Views.Shared
     /// <summary>
     /// User control that renders a list of posts.
     /// </summary>
-    public partial class PostList : ViewUserControl<IList<Post>>
+    public partial class PostList : ViewUserControl<IList<BlogMVC.Data.Post>>
     {
     }
 }
