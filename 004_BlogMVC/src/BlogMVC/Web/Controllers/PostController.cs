@@ -27,8 +27,11 @@ namespace BlogMVC.Web.Controllers
         /// </summary>
         public ActionResult Index(int? id)
         {
+            if (!id.HasValue)
+                return MultiIndex(_config.DefaultBlogName);
+
             BlogViewData viewData = new BlogViewData();
-            viewData.Blog = id.HasValue ? _blogService.GetBlog(id.Value) : _blogService.GetBlog(_config.DefaultBlogName);
+            viewData.Blog = _blogService.GetBlog(id.Value);
 
             return View("Index", viewData);
         }
