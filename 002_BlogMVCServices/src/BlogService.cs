@@ -120,9 +120,9 @@ namespace BlogMVC.Services
             _repository.AddPost(post); 
         }
 
-        public void UpdatePost(Blog blog)
+        public void UpdatePost(Post post)
         {
-            _repository.UpdateBlog(blog);
+            _repository.UpdatePost(post);
         }
 
         /// <summary>

@@ -85,6 +85,17 @@ namespace BlogMVC.Tests.Controllers
         }
 
         [TestMethod]
+        public void Edit_AfterAFailedUpdate_ShowsTheEditedBlog()
+        {
+            var controller = new BlogController();
+            controller.TempData["blog"] = new Blog(1, "Edited Name");
+
+            var result = (ViewResult)controller.Edit(1);
+
+            Assert.AreEqual("Edited Name", ((BlogViewData)result.ViewData.Model).Blog.BlogName);
+        }
+
+        [TestMethod]
         public void Update_RenamesTheBlog()
         {
             var service = new BlogService(new SqlBlogRepository());

@@ -33,6 +33,19 @@ namespace BlogMVC.Tests.Data
         }
 
         [TestMethod]
+        public void UpdatePost_SavesThePostsChanges()
+        {
+            Blog blog = _service.CreateBlog("Blog With An Edited Post");
+            var post = new Post(blog.BlogId, "Before") { PostId = Guid.NewGuid(), PostTime = new DateTime(2009, 3, 1), FriendlyUrl = "before" };
+            _service.AddPost(post);
+            post.Caption = "After";
+
+            _service.UpdatePost(post);
+
+            Assert.AreEqual("After", _service.GetPost(post.PostId).Caption);
+        }
+
+        [TestMethod]
         public void Having_NarrowsByYearMonthAndDayWithinTheBlog()
         {
             var posts = new List<Post>

@@ -58,5 +58,7 @@ namespace BlogMVC.Tests.Data
         public void UpdateBlog(Blog blog) { }
 
         public void AddPost(Post post) { }
+
+        public void UpdatePost(Post post) { }
     }
 }

@@ -10,5 +10,6 @@ namespace BlogMVC.Data.DataAccess
         void AddBlog(Blog blog);
         void UpdateBlog(Blog blog);
         void AddPost(Post post);
+        void UpdatePost(Post post);
     }
 }

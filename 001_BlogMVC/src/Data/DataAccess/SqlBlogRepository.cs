@@ -73,5 +73,16 @@ namespace BlogMVC.Data.DataAccess
             });
             db.SubmitChanges();
         }
+
+        public void UpdatePost(Post post)
+        {
+            var db = new BlogDataContext();
+            var row = db.bmv_Posts.Single(c => c.PostId == post.PostId);
+            row.PostCaption = post.Caption;
+            row.PostDateTime = post.PostTime;
+            row.FriendlyUrl = post.FriendlyUrl;
+            row.PostText = post.PostText;
+            db.SubmitChanges();
+        }
     }
 }

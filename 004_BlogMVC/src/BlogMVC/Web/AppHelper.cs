@@ -171,7 +171,7 @@ namespace BlogMVC.Web
                 }
                 else
                 {
-                    if (System.Web.HttpContext.Current.Request.Cookies["shopper"] != null)
+                    if (System.Web.HttpContext.Current.Request.Cookies["shopper"] != null && Guid.TryParse(System.Web.HttpContext.Current.Request.Cookies["shopper"].Value, out _))
                     {
                         UserName = System.Web.HttpContext.Current.Request.Cookies["shopper"].Value;
                     }

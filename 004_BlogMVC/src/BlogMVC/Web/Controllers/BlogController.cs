@@ -94,7 +94,7 @@ namespace BlogMVC.Web.Controllers
         public ActionResult Edit(int id)
         {
             BlogViewData view = new BlogViewData();
-            view.Blog = _blogService.GetBlog(id);
+            view.Blog = (Blog)TempData["blog"] ?? _blogService.GetBlog(id);
 
             return View("Edit", view);            
         }
